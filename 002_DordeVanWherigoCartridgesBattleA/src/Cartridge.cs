@@ -49,6 +49,9 @@ namespace DordeVan.Wherigo.Cartridges.BattleAtHagen
 
             // Register any tasks with the Wherigo Engine
             Wherigo.Tasks.Add(new VisitChapel(Wherigo));
+
+            // Register the items the player carries (Media has a Glossary too)
+            Wherigo.Inventory.Add(new Items.Glossary(Wherigo));
         }
 
         /// <summary>

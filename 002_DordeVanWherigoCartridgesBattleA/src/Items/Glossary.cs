@@ -23,6 +23,11 @@ namespace DordeVan.Wherigo.Cartridges.BattleAtHagen.Items
 
         void OnAgathasTear ()
         {
+            Wherigo.PlayerApp.MessageBox(new MessageBox
+            {
+                Title = "Agatha's Tear",
+                Media = new Media.Tear()
+            });
         }
     }
 }

@@ -16,8 +16,8 @@ namespace BlazorWig.Components.Player.Markers
         [Parameter]
         public bool Visible { get; set; }
 
-        private double? Latitude { get; set; }
-        private double? Longitude { get; set; }
+        private double? Latitude => PlayerApp?.CurrentPosition?.Latitude;
+        private double? Longitude => PlayerApp?.CurrentPosition?.Longitude;
 
         [Inject]
         private BlazorTimer Timer { get; set; }

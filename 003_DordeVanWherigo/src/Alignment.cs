@@ -1,0 +1,7 @@
+namespace DordeVan.Wherigo
+{
+    public enum Alignment
+    {
+        Left,
+    }
+}

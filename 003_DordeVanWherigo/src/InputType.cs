@@ -1,0 +1,8 @@
+namespace DordeVan.Wherigo
+{
+    public enum InputType
+    {
+        Text,
+        MultipleChoice,
+    }
+}

@@ -1,0 +1,18 @@
+namespace DordeVan.Wherigo
+{
+    /// <summary>
+    /// Base of the zones, tasks and items a cartridge registers with the engine.
+    /// </summary>
+    public abstract class ZObject
+    {
+        public ZObject (IWherigo wherigo)
+        {
+            Wherigo = wherigo;
+        }
+
+        public IWherigo Wherigo { get; }
+
+        public string Name { get; set; }
+        public string Description { get; set; }
+    }
+}
