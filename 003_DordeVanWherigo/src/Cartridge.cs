@@ -6,17 +6,12 @@ namespace DordeVan.Wherigo
     /// Base of every cartridge: the engine it was given and the details a player shows before the
     /// cartridge starts.
     /// </summary>
-    public abstract class Cartridge
+    public abstract class Cartridge : ZObject
     {
-        public Cartridge (IWherigo wherigo)
+        public Cartridge (IWherigo wherigo) : base(wherigo)
         {
-            Wherigo = wherigo;
         }
 
-        public IWherigo Wherigo { get; }
-
-        public string Name { get; set; }
-        public string Description { get; set; }
         public CartridgeActivity Activity { get; set; }
         public string StartingLocationDescription { get; set; }
         public ZonePoint StartingLocation { get; set; }

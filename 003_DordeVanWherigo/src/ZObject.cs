@@ -1,7 +1,7 @@
 namespace DordeVan.Wherigo
 {
     /// <summary>
-    /// Base of the zones, tasks and items a cartridge registers with the engine.
+    /// Base of the cartridge and of the zones, tasks and items it registers with the engine.
     /// </summary>
     public abstract class ZObject
     {
