@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using DordeVan.Wherigo;
 using DordeVan.Wherigo.Cartridges.BattleAtHagen.Tasks;
@@ -63,6 +64,8 @@ namespace BlazorWig.Tests
         [Fact]
         public void CartridgeLeadsFromZoneToZone ()
         {
+            // Its date is written month first, which a day-first culture can't read.
+            CultureInfo.CurrentCulture = new CultureInfo("en-GB");
             var engine = new WherigoEngine(null);
             var cartridge = new DordeVan.Wherigo.Cartridges.BattleAtHagen.Cartridge(engine);
             cartridge.OnInit();

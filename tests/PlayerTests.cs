@@ -131,14 +131,17 @@ namespace BlazorWig.Tests
         [Fact]
         public void DraggedMarkerEntersTheZoneWhereItIsDropped ()
         {
+            // The map writes coordinates with a dot, whatever the browser's culture.
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
             var chapel = new Chapel(null).OriginalPoint;
-            JSInterop.Setup<string>("GoogleMapData.getMarkerLat", "player-marker").SetResult(chapel.Latitude.ToString(CultureInfo.CurrentCulture));
-            JSInterop.Setup<string>("GoogleMapData.getMarkerLng", "player-marker").SetResult(chapel.Longitude.ToString(CultureInfo.CurrentCulture));
+            JSInterop.Setup<string>("GoogleMapData.getMarkerLat", "player-marker").SetResult(chapel.Latitude.ToString(CultureInfo.InvariantCulture));
+            JSInterop.Setup<string>("GoogleMapData.getMarkerLng", "player-marker").SetResult(chapel.Longitude.ToString(CultureInfo.InvariantCulture));
             var player = StartPlayer();
 
             player.WaitForAssertion(() => Assert.Equal(chapel.Latitude, player.Instance.CurrentPosition.Latitude), TimeSpan.FromSeconds(5));
-            Assert.Equal(chapel.Longitude.ToString(CultureInfo.CurrentCulture), player.Find("#player-marker").GetAttribute("data-longitude"));
+            Assert.Equal(chapel.Longitude.ToString(CultureInfo.InvariantCulture), player.Find("#player-marker").GetAttribute("data-longitude"));
             Assert.Equal(new[] { "Overlook" }, player.FindAll("marker[title]").Select(marker => marker.GetAttribute("title")));
+            Assert.Equal(new Overlook(null).OriginalPoint.Latitude.ToString(CultureInfo.InvariantCulture), player.Find("marker[title]").GetAttribute("data-latitude"));
             ClickButton(player, "Tasks");
             Assert.Equal("✔ Visit Chapel", player.Find(".wig-entry h4").TextContent);
         }

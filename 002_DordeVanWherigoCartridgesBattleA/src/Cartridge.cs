@@ -23,7 +23,7 @@ namespace DordeVan.Wherigo.Cartridges.BattleAtHagen
             Company = "Trailwise Games, Ltd.";
             Author = "Trailwise";
             BuilderVersion = "0.1";
-            CreateDate = DateTime.Parse("1/19/2020 8:56 AM");
+            CreateDate = DateTime.Parse("1/19/2020 8:56 AM", System.Globalization.CultureInfo.InvariantCulture);
             TargetDevice = "Blazor";
             TargetDeviceVersion = "0.1";
             CountryId = 2;

@@ -3,6 +3,7 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.JSInterop;
 using DordeVan.Wherigo;
 using System;
+using System.Globalization;
 using System.Threading.Tasks;
 using BlazorWig.Services;
 
@@ -37,8 +38,8 @@ namespace BlazorWig.Components.Player.Markers
                 builder.AddAttribute(1, "id", "player-marker");
                 builder.AddAttribute(2, "data-draggable", "true");
                 builder.AddAttribute(3, "data-image-src", "images/player/markers/gsp.gif");
-                builder.AddAttribute(4, "data-latitude", (object)Latitude);
-                builder.AddAttribute(5, "data-longitude", (object)Longitude);
+                builder.AddAttribute(4, "data-latitude", Latitude?.ToString(CultureInfo.InvariantCulture));
+                builder.AddAttribute(5, "data-longitude", Longitude?.ToString(CultureInfo.InvariantCulture));
                 builder.CloseElement();
             }
         }
@@ -91,7 +92,7 @@ namespace BlazorWig.Components.Player.Markers
                 return;
             }
 
-            var newPosition = new ZonePoint(double.Parse(lat), double.Parse(lng));
+            var newPosition = new ZonePoint(double.Parse(lat, CultureInfo.InvariantCulture), double.Parse(lng, CultureInfo.InvariantCulture));
 
             try
             {
