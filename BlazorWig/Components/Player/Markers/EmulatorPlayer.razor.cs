@@ -37,7 +37,7 @@ namespace BlazorWig.Components.Player.Markers
                 builder.OpenElement(0, "marker");
                 builder.AddAttribute(1, "id", "player-marker");
                 builder.AddAttribute(2, "data-draggable", "true");
-                builder.AddAttribute(3, "data-image-src", "images/player/markers/gsp.gif");
+                builder.AddAttribute(3, "data-image-src", "images/player/markers/gps.gif");
                 builder.AddAttribute(4, "data-latitude", Latitude?.ToString(CultureInfo.InvariantCulture));
                 builder.AddAttribute(5, "data-longitude", Longitude?.ToString(CultureInfo.InvariantCulture));
                 builder.CloseElement();
