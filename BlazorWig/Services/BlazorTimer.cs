@@ -17,7 +17,7 @@ namespace BlazorWig.Services
             _timer.Interval = interval;
             // Each call adds another Elapsed handler, so calling SetTimer twice raises OnElapsed
             // twice per tick.
-            _timer.Elapsed += new ElapsedEventHandler(NotifyTimerElapsed);
+            _timer.Elapsed += NotifyTimerElapsed;
             _timer.Enabled = true;
         }
 

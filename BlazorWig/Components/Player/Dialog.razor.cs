@@ -156,7 +156,7 @@ namespace BlazorWig.Components.Player
             if (MessageBox == null)
                 return;
 
-            MessageBox?.Callback?.Invoke();
+            MessageBox.Callback?.Invoke();
         }
 
     }
